@@ -191,8 +191,8 @@ namespace IntellectGrabber
         {
             this.InitializeComponent();
             // Overrides the designer setting, so the login name is masked unless
-            // Helper.IsLoginNameAsText() returns true.
-            this.txtLogin.UseSystemPasswordChar = !Helper.IsLoginNameAsText();
+            // Helper.Common.IsLoginNameAsText() returns true.
+            this.txtLogin.UseSystemPasswordChar = !Helper.Common.IsLoginNameAsText();
             MainScreen.IsUserLoggedIn = false;
             this._theme = ControlsHelper.GetTheme();
             this._theme.ApplyTheme(this);

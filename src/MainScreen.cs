@@ -178,7 +178,6 @@ namespace IntellectGrabber
             credentialsForm1.Visible = false;
             intellectTreeView.Visible = false;
             EnableDisableMenues(false);
-            this.Hide();
             bool dn = false;
             // The splash screen runs on a pool thread that pumps its own messages until dn turns
             // true. dn is written by the UI thread below and read in this loop.

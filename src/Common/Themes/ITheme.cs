@@ -1,0 +1,9 @@
+using System.Windows.Forms;
+
+namespace IntellectGrabber.Common.Themes
+{
+    public interface ITheme
+    {
+        void ApplyTheme(Form form);
+    }
+}

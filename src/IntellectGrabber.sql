@@ -1,0 +1,6 @@
+-- Schema of the credentials database. UserID, UserType, LoginName and Password hold
+-- Cryptography.EncryptTextNew output.
+CREATE TABLE Users (ID INTEGER PRIMARY KEY AUTOINCREMENT, UserID TEXT NOT NULL, UserPassword TEXT NOT NULL, UserType TEXT NOT NULL, PasswordHint TEXT);
+CREATE TABLE Groups (ID INTEGER PRIMARY KEY AUTOINCREMENT, GroupName TEXT NOT NULL);
+CREATE TABLE Applications (ID INTEGER PRIMARY KEY AUTOINCREMENT, GroupID INTEGER NOT NULL REFERENCES Groups(ID), AppName TEXT NOT NULL, Description TEXT, WebSite TEXT);
+CREATE TABLE Credentials (ID INTEGER PRIMARY KEY AUTOINCREMENT, AppID INTEGER NOT NULL REFERENCES Applications(ID), LoginName TEXT NOT NULL, Password TEXT);
