@@ -1,5 +1,4 @@
 using System;
-using System.Configuration;
 
 namespace IntellectGrabber.Helper
 {
@@ -18,7 +17,7 @@ namespace IntellectGrabber.Helper
         /// </summary>
         public static bool IsLoginNameAsText()
         {
-            return bool.Parse(ConfigurationManager.AppSettings["LoginNameAsText"]);
+            return bool.Parse(IntellectGrabber.Common.ConfigurationHelper.Setting("LoginNameAsText"));
         }
     }
 }

@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Windows.Forms;
 using IntellectGrabber.Common;
 using IntellectGrabber.CustomControls;
@@ -267,6 +268,64 @@ namespace IntellectGrabber.Tests
             TestHelper.Click(login, "btnOK");
             Assert.IsTrue(MainScreen.IsUserLoggedIn);
             TestHelper.Sql("UPDATE Users SET UserPassword = @p0 WHERE ID = @p1", Cryptography.EncryptTextNew("secret"), MainScreen.LoggedInUserID);
+        }
+
+        [Test]
+        public void Preferences_SavesTheTimesAndLoginDisplayAndRefusesZero()
+        {
+            string config = AppDomain.CurrentDomain.SetupInformation.ConfigurationFile;
+            string original = File.ReadAllText(config);
+            try
+            {
+                TestHelper.Call(main, "preferencesToolStripMenuItem_Click", main, EventArgs.Empty);
+                Preferences preferences = TestHelper.OpenForm<Preferences>();
+                TestHelper.Get<NumericUpDown>(preferences, "nudLockTime").Value = 0;
+                StringAssert.Contains("at least 1", TestHelper.AnswerMessageBox(() => TestHelper.Click(preferences, "btnSave"), DialogResult.OK));
+                Assert.AreEqual(5, ConfigurationHelper.LockTimeInMinutes);
+                TestHelper.Get<NumericUpDown>(preferences, "nudLockTime").Value = 7;
+                TestHelper.Get<NumericUpDown>(preferences, "nudClipboardTime").Value = 20;
+                TestHelper.Get<CheckBox>(preferences, "chkLoginNameAsText").Checked = true;
+                TestHelper.Click(preferences, "btnSave");
+                Assert.AreEqual(7, ConfigurationHelper.LockTimeInMinutes);
+                Assert.AreEqual(20, ConfigurationHelper.ClipboardClearTimeInSeconds);
+                StringAssert.Contains("value=\"7\"", File.ReadAllText(config));
+                using (Login login = new Login())
+                    Assert.IsFalse(TestHelper.Get<TextBox>(login, "txtLogin").UseSystemPasswordChar);
+                MainScreen.IsUserLoggedIn = true;
+            }
+            finally
+            {
+                File.WriteAllText(config, original);
+            }
+        }
+
+        [Test]
+        public void About_ShowsTheNameAndVersion()
+        {
+            Assert.IsTrue(TestHelper.WhenShown<About>(() => TestHelper.Call(main, "aboutIntellectGrabberToolStripMenuItem_Click", main, EventArgs.Empty), delegate(About about)
+            {
+                Assert.AreEqual("Intellect Grabber", TestHelper.Get<Label>(about, "lblApplicationName").Text);
+                Assert.AreEqual("Version 1.0.0.0", TestHelper.Get<Label>(about, "lblVersion").Text);
+                TestHelper.Click(about, "btnOK");
+            }, 2000));
+        }
+
+        [Test]
+        public void Encryption_EncryptsAndDecryptsAndRefusesPlainText()
+        {
+            TestHelper.Call(main, "encryptionDecryptionToolStripMenuItem_Click", main, EventArgs.Empty);
+            ShowEncryption encryption = TestHelper.OpenForm<ShowEncryption>();
+            TestHelper.SetText(encryption, "txtInput", "hello");
+            TestHelper.Click(encryption, "btnEncrypt");
+            string cipher = TestHelper.Get<TextBox>(encryption, "txtOutput").Text;
+            Assert.AreEqual(Cryptography.EncryptTextNew("hello"), cipher);
+            TestHelper.SetText(encryption, "txtInput", cipher);
+            TestHelper.Click(encryption, "btnDecrypt");
+            Assert.AreEqual("hello", TestHelper.Get<TextBox>(encryption, "txtOutput").Text);
+            TestHelper.SetText(encryption, "txtInput", "hello");
+            StringAssert.Contains("not an encrypted", TestHelper.AnswerMessageBox(() => TestHelper.Click(encryption, "btnDecrypt"), DialogResult.OK));
+            TestHelper.Click(encryption, "btnClose");
+            Assert.IsTrue(TestHelper.Get<ToolStrip>(main, "mainToolStrip").Enabled);
         }
 
         [Test]

@@ -185,6 +185,7 @@ namespace IntellectGrabber.Tests
             {
                 HttpListenerContext context = listener.EndGetContext(result);
                 byte[] body = Encoding.UTF8.GetBytes("<IntellectGrabber><version>" + version + "</version><url>http://127.0.0.1:8766/setup</url></IntellectGrabber>");
+                context.Response.KeepAlive = false;
                 context.Response.ContentLength64 = body.Length;
                 context.Response.OutputStream.Write(body, 0, body.Length);
                 context.Response.Close();
