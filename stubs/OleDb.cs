@@ -30,25 +30,21 @@ namespace System.Data.OleDb
             Connection.Open();
         }
 
-        public void Close()
-        {
-            Connection.Close();
-        }
-
         public void Dispose()
         {
             Connection.Dispose();
         }
     }
 
+    /// <summary>
+    /// The name is not used: parameters bind by position.
+    /// </summary>
     public class OleDbParameter
     {
-        public string ParameterName;
-        public object Value;
+        public readonly object Value;
 
         public OleDbParameter(string name, object value)
         {
-            ParameterName = name;
             Value = value;
         }
     }

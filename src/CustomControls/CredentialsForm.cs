@@ -281,7 +281,7 @@ namespace IntellectGrabber.CustomControls
         /// <summary>
         /// Puts the text on the clipboard and starts the timer that clears it.
         /// </summary>
-        internal static void CopyToClipboard(string text)
+        private static void CopyToClipboard(string text)
         {
             if (text.Length > 0)
             {

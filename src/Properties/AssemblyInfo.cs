@@ -1,11 +1,9 @@
 using System.Reflection;
-using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 
 [assembly: AssemblyTitle("IntellectGrabber")]
 [assembly: AssemblyDescription("Password keeper")]
 [assembly: AssemblyProduct("IntellectGrabber")]
 [assembly: ComVisible(false)]
-[assembly: InternalsVisibleTo("IntellectGrabber.Tests")]
 [assembly: AssemblyVersion("1.0.0.0")]
 [assembly: AssemblyFileVersion("1.0.0.0")]
