@@ -155,9 +155,14 @@ namespace IntellectGrabber.CustomControls
             SetPageControlsEnabled(false);
         }
 
+        private TextBox[] PageTextBoxes
+        {
+            get { return new TextBox[] { txtGroupName, txtApplicationName, txtDescription, txtWebSite, txtLoginName, txtPassword }; }
+        }
+
         private void SetPageControlsEnabled(bool isEnabled)
         {
-            foreach (TextBox textBox in new TextBox[] { txtGroupName, txtApplicationName, txtDescription, txtWebSite, txtLoginName, txtPassword })
+            foreach (TextBox textBox in PageTextBoxes)
                 textBox.ReadOnly = !isEnabled;
             cmbGroup.Enabled = isEnabled;
             cmbApplication.Enabled = isEnabled;
@@ -170,7 +175,7 @@ namespace IntellectGrabber.CustomControls
         /// </summary>
         public void SetAllPageControlsEmpty()
         {
-            foreach (TextBox textBox in new TextBox[] { txtGroupName, txtApplicationName, txtDescription, txtWebSite, txtLoginName, txtPassword })
+            foreach (TextBox textBox in PageTextBoxes)
                 textBox.Text = string.Empty;
             cmbGroup.SelectedIndex = -1;
             cmbApplication.SelectedIndex = -1;
