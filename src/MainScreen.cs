@@ -39,8 +39,8 @@ namespace IntellectGrabber
         private static bool _isUserLoggedIn = false;
         private static bool _isScreenLocked = false;
         /// <summary>
-        /// Set only when the tree has been built and never reset in this class, so the tree is
-        /// built once per process.
+        /// Set when the tree has been built and reset by LogOffUser, so each login builds the tree
+        /// for that user's rights.
         /// </summary>
         private static bool _isTreeViewLoaded = false;
         private static int _loggedInUserID = -1;
@@ -226,11 +226,13 @@ namespace IntellectGrabber
             try
             {
                 string qry = "SELECT COUNT(UserID) FROM Users";
-                OleDbConnection conn = new OleDbConnection(DBHelper.ConnString);
-                OleDbCommand cmd = new OleDbCommand(qry);
-                cmd.Connection = conn;
-                cmd.Connection.Open();
-                result = cmd.ExecuteScalar();
+                using (OleDbConnection conn = new OleDbConnection(DBHelper.ConnString))
+                {
+                    OleDbCommand cmd = new OleDbCommand(qry);
+                    cmd.Connection = conn;
+                    cmd.Connection.Open();
+                    result = cmd.ExecuteScalar();
+                }
             }
             catch (Exception)
             {
@@ -291,9 +293,9 @@ namespace IntellectGrabber
         }
 
         /// <summary>
-        /// The tree is built once per process on the background worker, and the controls are
-        /// enabled when that completes. Later logins, after a lock or log-off, reuse that tree and
-        /// only re-enable the controls here.
+        /// The tree is built on the background worker, and the controls are enabled when that
+        /// completes. A lock or log-off drops the tree, so the next login builds it again for that
+        /// user's rights; only a tree still loaded is reused, with the controls re-enabled here.
         /// </summary>
         void login_LoginAccepted()
         {
@@ -359,7 +361,7 @@ namespace IntellectGrabber
                         nodeTree.ImageIndex = int.Parse(item.Attributes["imageindex"].Value);
                         nodeTree.SelectedImageIndex = int.Parse(item.Attributes["imageindex"].Value);
 
-                        foreach (XmlNode childItem in item.SelectNodes("//node"))
+                        foreach (XmlNode childItem in item.SelectNodes("node"))
                         {
                             // Nodes marked security="Y" (case-insensitive) are added only for
                             // admins, and all other nodes are added for everyone. Every node needs
@@ -587,14 +589,16 @@ namespace IntellectGrabber
         /// </summary>
         private void LogOffUser()
         {
-            // Ends the session but keeps the built tree, which is only hidden and shown again
-            // after the next login. The inactivity timer stopped here restarts on the next input
+            // Ends the session and drops the built tree, which the next login builds again for
+            // that user's rights. The inactivity timer stopped here restarts on the next input
             // message.
             splitContainerMain.Visible = false;
             splitContainerMain.SendToBack();
             credentialsForm1.Visible = false;
             searchForm1.Visible = false;
             intellectTreeView.Visible = false;
+            intellectTreeView.Nodes.Clear();
+            _isTreeViewLoaded = false;
             ControlsHelper.CloseAllClidForm();
             EnableDisableMenues(false);
             logOffTimer.Enabled = false;
@@ -719,6 +723,7 @@ namespace IntellectGrabber
             VersionCheck returnObj = default(VersionCheck);
             Version newVersion = null;
             string url = string.Empty;
+            XmlTextReader reader = null;
 
             try
             {
@@ -730,7 +735,7 @@ namespace IntellectGrabber
                 // Uses the system proxy with the current Windows user's credentials.
                 request.Proxy.Credentials = CredentialCache.DefaultCredentials;
 
-                XmlTextReader reader = new XmlTextReader(request.GetResponse().GetResponseStream());
+                reader = new XmlTextReader(request.GetResponse().GetResponseStream());
                 reader.XmlResolver = null;
                 reader.MoveToContent();
 
@@ -742,9 +747,9 @@ namespace IntellectGrabber
                     int counter = 40;
                     while (reader.Read())
                     {
-                        // Progress starts at 40 and grows by 6 for each XML node read. For
-                        // example, the fifth node reports 70. Each read also sleeps 100 ms.
-                        counter += 6;
+                        // Progress starts at 40 and grows by 6 for each XML node read, up to 100.
+                        // For example, the fifth node reports 70. Each read also sleeps 100 ms.
+                        counter = Math.Min(counter + 6, 100);
                         bgWorker.ReportProgress(counter);
                         System.Threading.Thread.Sleep(100);
                         if (reader.NodeType == XmlNodeType.Element)
@@ -768,12 +773,15 @@ namespace IntellectGrabber
                         }
                     }
                 }
-
-                reader.Close();
             }
             catch (Exception ex)
             {
                 returnObj.ErrorMessage = ex.Message;
+            }
+            finally
+            {
+                if (reader != null)
+                    reader.Close();
             }
 
             Version versionToCompare = Assembly.GetExecutingAssembly().GetName().Version;
@@ -924,14 +932,16 @@ namespace IntellectGrabber
                         else
                         {
                             // If the group was changed in the form, the same TreeNode, with its
-                            // children, is moved under the new group and reselected. Otherwise
-                            // only its text and tag are updated.
+                            // children, is renamed, moved under the new group and reselected.
+                            // Otherwise only its text and tag are updated.
                             if (intellectTreeView.SelectedNode.Parent.Name != "Group_" + credentialsForm1.GroupSelectedValue)
                             {
                                 TreeNode[] nodes = intellectTreeView.Nodes.Find("Group_" + credentialsForm1.GroupSelectedValue, true);
                                 if (nodes != null && nodes.Length > 0)
                                 {
                                     TreeNode tempNode = intellectTreeView.SelectedNode;
+                                    tempNode.Text = credentialsForm1.ApplicationName;
+                                    tempNode.Tag = credentialsForm1.ApplicationName;
                                     intellectTreeView.SelectedNode.Remove();
                                     nodes[0].Nodes.Add(tempNode);
                                     nodes[0].Expand();
@@ -1621,7 +1631,7 @@ namespace IntellectGrabber
             toolStripStatusLabel1.Text = string.Empty;
 
             // The root menu node is expanded, and setting _isTreeViewLoaded makes later logins
-            // skip the rebuild.
+            // skip the rebuild until a log-off resets it.
             if (e.Result is TreeNode)
             {
                 intellectTreeView.Nodes.Add((TreeNode)e.Result);
@@ -1659,6 +1669,9 @@ namespace IntellectGrabber
                         MessageBox.Show("You are already using updated version of the application.", "Information", MessageBoxButtons.OK, MessageBoxIcon.Information);
                     }
                 }
+                // A login while the check ran could not start the tree build, so it starts now.
+                if (IsUserLoggedIn && !_isTreeViewLoaded)
+                    login_LoginAccepted();
             }
         }
 

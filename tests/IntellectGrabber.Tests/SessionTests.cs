@@ -1,4 +1,5 @@
 using System;
+using System.ComponentModel;
 using System.IO;
 using System.Windows.Forms;
 using IntellectGrabber.Common;
@@ -141,8 +142,10 @@ namespace IntellectGrabber.Tests
             TreeNode savings = Select("Application_2");
             TestHelper.Call(main, "editNodeToolStripMenuItem_Click", main, EventArgs.Empty);
             credentials.GroupSelectedValue = "3";
+            credentials.ApplicationName = "Deposits";
             TestHelper.Click(credentials, "btnSubmit");
             Assert.AreEqual("Group_3", savings.Parent.Name);
+            Assert.AreEqual("Deposits", savings.Text);
             Assert.AreEqual(3, TestHelper.Sql("SELECT GroupID FROM Applications WHERE ID = 2"));
             Assert.AreEqual(1, savings.Nodes.Count);
             Assert.AreEqual(2, TestHelper.Sql("SELECT AppID FROM Credentials WHERE ID = 2"));
@@ -228,6 +231,17 @@ namespace IntellectGrabber.Tests
             TestHelper.ServeVersion("1.0.0.0");
             StringAssert.Contains("already using", TestHelper.AnswerMessageBox(() => TestHelper.Call(main, "checkForUpdateToolStripMenuItem_Click", main, EventArgs.Empty), DialogResult.OK, 15000));
             StringAssert.StartsWith("Error: ", TestHelper.AnswerMessageBox(() => TestHelper.Call(main, "tsbUpdates_Click", main, EventArgs.Empty), DialogResult.OK, 15000));
+
+            // An indented file with one more element reads more than ten nodes: the progress shown stays within 100.
+            BackgroundWorker worker = TestHelper.Get<BackgroundWorker>(main, "bgWorker");
+            ProgressChangedEventHandler shown = (ProgressChangedEventHandler)Delegate.CreateDelegate(typeof(ProgressChangedEventHandler), main, "bgWorker_ProgressChanged");
+            int most = 0;
+            worker.ProgressChanged -= shown;
+            worker.ProgressChanged += delegate(object sender, ProgressChangedEventArgs e) { most = Math.Max(most, e.ProgressPercentage); };
+            worker.ProgressChanged += shown;
+            TestHelper.ServeVersion("1.0.0.0", "\n  <notes>Faster search</notes>\n");
+            StringAssert.Contains("already using", TestHelper.AnswerMessageBox(() => TestHelper.Call(main, "tsbUpdates_Click", main, EventArgs.Empty), DialogResult.OK, 15000));
+            Assert.AreEqual(100, most);
         }
 
         [Test]
@@ -335,11 +349,13 @@ namespace IntellectGrabber.Tests
             Assert.IsFalse(MainScreen.IsUserLoggedIn);
             Assert.IsFalse(tree.Visible);
             TestHelper.LogIn(main, "user", "pw");
+            Assert.IsNull(tree.Nodes[0].Nodes["admin"]);
             Assert.IsFalse(TestHelper.Get<ToolStripMenuItem>(main, "adminToolStripMenuItem").Visible);
             Assert.IsFalse(TestHelper.Get<ToolStripButton>(main, "tsbEncrypt").Visible);
             Answer("logOffToolStripMenuItem_Click", DialogResult.Yes);
             Assert.IsNotNull(TestHelper.OpenForm<Login>());
             TestHelper.LogIn(main, "admin", "secret");
+            Assert.IsNotNull(tree.Nodes[0].Nodes["admin"]);
             Assert.IsTrue(TestHelper.Get<ToolStripMenuItem>(main, "adminToolStripMenuItem").Visible);
         }
 

@@ -174,9 +174,10 @@ namespace IntellectGrabber.Tests
         }
 
         /// <summary>
-        /// Answers the update check's request once with the given version file.
+        /// Answers the update check's request once with the given version file; more, if given,
+        /// stands after its url element.
         /// </summary>
-        public static void ServeVersion(string version)
+        public static void ServeVersion(string version, string more = "")
         {
             HttpListener listener = new HttpListener();
             listener.Prefixes.Add("http://127.0.0.1:8766/");
@@ -184,7 +185,7 @@ namespace IntellectGrabber.Tests
             listener.BeginGetContext(delegate(IAsyncResult result)
             {
                 HttpListenerContext context = listener.EndGetContext(result);
-                byte[] body = Encoding.UTF8.GetBytes("<IntellectGrabber><version>" + version + "</version><url>http://127.0.0.1:8766/setup</url></IntellectGrabber>");
+                byte[] body = Encoding.UTF8.GetBytes("<IntellectGrabber><version>" + version + "</version><url>http://127.0.0.1:8766/setup</url>" + more + "</IntellectGrabber>");
                 context.Response.KeepAlive = false;
                 context.Response.ContentLength64 = body.Length;
                 context.Response.OutputStream.Write(body, 0, body.Length);
