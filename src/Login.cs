@@ -211,13 +211,13 @@ namespace IntellectGrabber
             Application.DoEvents();
             // Both values are encrypted before the query, so the Users table must hold the same
             // EncryptTextNew output for name and password, or no row matches.
-            string str = Cryptography.EncryptTextNew(this.txtPassword.Text);
-            string str2 = Cryptography.EncryptTextNew(this.txtLogin.Text);
-            string str3 = "SELECT ID, UserType FROM Users WHERE UserID = @UserID AND UserPassword = @Password";
+            string password = Cryptography.EncryptTextNew(this.txtPassword.Text);
+            string loginName = Cryptography.EncryptTextNew(this.txtLogin.Text);
+            string query = "SELECT ID, UserType FROM Users WHERE UserID = @UserID AND UserPassword = @Password";
             // OleDb binds parameters by position, not by name, so this order must follow the
             // placeholders in the query text.
-            OleDbParameter[] parameterValues = new OleDbParameter[] { new OleDbParameter("@UserID", str2), new OleDbParameter("@Password", str) };
-            DataSet dataset = DBHelper.GetDataset(str3, parameterValues);
+            OleDbParameter[] parameterValues = new OleDbParameter[] { new OleDbParameter("@UserID", loginName), new OleDbParameter("@Password", password) };
+            DataSet dataset = DBHelper.GetDataset(query, parameterValues);
             // Only the first matching row is used if more than one matches.
             if ((dataset.Tables[0].Rows != null) && (dataset.Tables[0].Rows.Count > 0))
             {
