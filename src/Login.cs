@@ -239,7 +239,7 @@ namespace IntellectGrabber
                 this.OnLoginAcceptedHandler();
                 if (MainScreen.IsScreenLocked)
                 {
-                    ControlsHelper.ShowAllClidForm();
+                    ControlsHelper.ShowAllChildForms();
                     base.WindowState = FormWindowState.Normal;
                     MainScreen.IsScreenLocked = false;
                 }

@@ -599,7 +599,7 @@ namespace IntellectGrabber
             intellectTreeView.Visible = false;
             intellectTreeView.Nodes.Clear();
             _isTreeViewLoaded = false;
-            ControlsHelper.CloseAllClidForm();
+            ControlsHelper.CloseAllChildForms();
             EnableDisableMenues(false);
             logOffTimer.Enabled = false;
             IsUserLoggedIn = false;

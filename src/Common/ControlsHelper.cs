@@ -14,7 +14,7 @@ namespace IntellectGrabber.Common
         /// <summary>
         /// Shows again every open form that is hidden, such as the main window in the tray.
         /// </summary>
-        public static void ShowAllClidForm()
+        public static void ShowAllChildForms()
         {
             foreach (Form form in OpenForms())
                 if (!form.Visible)
@@ -24,7 +24,7 @@ namespace IntellectGrabber.Common
         /// <summary>
         /// Closes every open form but the main window, so no dialog outlives the session.
         /// </summary>
-        public static void CloseAllClidForm()
+        public static void CloseAllChildForms()
         {
             foreach (Form form in OpenForms())
                 if (!(form is MainScreen))
