@@ -178,13 +178,13 @@ namespace IntellectGrabber
             credentialsForm1.Visible = false;
             intellectTreeView.Visible = false;
             EnableDisableMenues(false);
-            bool dn = false;
-            // The splash screen runs on a pool thread that pumps its own messages until dn turns
-            // true. dn is written by the UI thread below and read in this loop.
+            bool isSplashDone = false;
+            // The splash screen runs on a pool thread that pumps its own messages until
+            // isSplashDone turns true. It is written by the UI thread below and read in this loop.
             System.Threading.ThreadPool.QueueUserWorkItem(x =>
             {
                 Splash.ShowSplashScreen();
-                while (!dn)
+                while (!isSplashDone)
                     Application.DoEvents();
                 Splash.CloseForm();
             });
@@ -215,7 +215,7 @@ namespace IntellectGrabber
             // The UI thread waits 2.5 s with the splash up, signals it to close, then waits 1 s
             // more before querying users, so the form is blocked for about 3.5 s in all.
             System.Threading.Thread.Sleep(2500);
-            dn = true;
+            isSplashDone = true;
             System.Threading.Thread.Sleep(1000);
 
             logOffToolStripMenuItem.Enabled = IsUserLoggedIn;
@@ -537,10 +537,10 @@ namespace IntellectGrabber
         /// </summary>
         public bool PreFilterMessage(ref Message m)
         {
-            bool kmc = m.Msg == 0x100 || m.Msg == 0x101;
-            kmc = kmc || m.Msg == 0xA0 || m.Msg == 0x200;
-            kmc = kmc || m.Msg == 0x10;
-            if (kmc)
+            bool isUserActivity = m.Msg == 0x100 || m.Msg == 0x101;
+            isUserActivity = isUserActivity || m.Msg == 0xA0 || m.Msg == 0x200;
+            isUserActivity = isUserActivity || m.Msg == 0x10;
+            if (isUserActivity)
             {
                 // The timer is only stopped after a lock or log-off, so this is the first activity
                 // since then, and it clears the session-expired status text. The countdown also
