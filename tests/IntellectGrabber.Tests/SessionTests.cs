@@ -9,7 +9,7 @@ using NUnit.Framework;
 namespace IntellectGrabber.Tests
 {
     /// <summary>
-    /// The jobs of a logged-in admin, through one MainScreen as the program starts it.
+    /// What a logged-in admin does, through one MainScreen as the program starts it.
     /// Seeded: Mail (1) > Inbox (1) > me@mail/p1; Bank (2) > Savings (2) > acct/p2, Broker (3); Spare (3); Old (4).
     /// </summary>
     [TestFixture]
